@@ -13,6 +13,7 @@ public class ShaderTests
     /// bytecode whose read constants (less those def sets) and declared samplers are the ones the class feeds.
     /// </summary>
     [Theory]
+    [InlineData("SilverlightShaderEffects", "DirectionalBlurShaderEffect", "c0 c1 s0")]
     [InlineData("WpfShaderEffects", "ZoomBlurShaderEffect", "c0 c1 s0")]
     public void ShaderReadsTheRegistersItsEffectFeeds(string library, string effect, string registers)
     {
