@@ -6,9 +6,6 @@ namespace SilverlightShaderEffects
 {
     public abstract class BaseShaderEffect : ShaderEffect
     {
-        /// <summary>
-        /// The element's rendering, on sampler register 0.
-        /// </summary>
         public static DependencyProperty InputProperty = RegisterPixelShaderSamplerProperty("Input", typeof(BaseShaderEffect), 0);
 
         protected BaseShaderEffect(PixelShader pixelShader)

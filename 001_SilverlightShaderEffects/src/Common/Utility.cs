@@ -5,10 +5,7 @@ namespace SilverlightShaderEffects.Common
 {
     public static class Utility
     {
-        /// <summary>
-        /// The shader of effect T: the component resource Shaders/&lt;T's name less "ShaderEffect"&gt;.ps
-        /// of T's assembly.
-        /// </summary>
+        // The component resource Shaders/<T's name less "ShaderEffect">.ps of T's assembly.
         public static PixelShader CreatePixelShader<T>()
         {
             var type = typeof(T);
