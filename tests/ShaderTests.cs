@@ -14,6 +14,8 @@ public class ShaderTests
     /// </summary>
     [Theory]
     [InlineData("SilverlightShaderEffects", "DirectionalBlurShaderEffect", "c0 c1 s0")]
+    [InlineData("SilverlightShaderEffects", "InverseDifferenceShaderEffect", "s0 s1")]
+    [InlineData("SilverlightShaderEffects", "TransitionShaderEffect", "c0 s0 s1")]
     [InlineData("WpfShaderEffects", "ZoomBlurShaderEffect", "c0 c1 s0")]
     public void ShaderReadsTheRegistersItsEffectFeeds(string library, string effect, string registers)
     {
