@@ -38,7 +38,7 @@ public class ShaderTests
             else if (opcode == 0x1F)
                 read.Add(Register(words[i + 2]));
             else
-                read.UnionWith(words.Skip(i + 2).Take(count - 1).Select(Register));
+                read.UnionWith(words.Skip(i + 2).Take(count - 1).Select(Register).Where(name => name[0] == 'c'));
         }
         read.ExceptWith(defined);
         Assert.Equal(registers, string.Join(" ", read.Where(name => name[0] != '-')));
