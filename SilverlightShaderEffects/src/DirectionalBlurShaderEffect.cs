@@ -40,9 +40,9 @@ namespace SilverlightShaderEffects
         /// the shader.
         /// </summary>
         public static DependencyProperty AngleProperty =
-            DependencyProperty.Register("Angle", typeof(double), typeof(DirectionalBlurShaderEffect), new PropertyMetadata((double)0.1, ShaderEffect.PixelShaderConstantCallback(0)));
+            DependencyProperty.Register("Angle", typeof(double), typeof(DirectionalBlurShaderEffect), new PropertyMetadata(0.1, ShaderEffect.PixelShaderConstantCallback(0)));
 
         public static DependencyProperty BlurAmountProperty =
-            DependencyProperty.Register("BlurAmount", typeof(double), typeof(DirectionalBlurShaderEffect), new PropertyMetadata((double)0.2, ShaderEffect.PixelShaderConstantCallback(1)));
+            DependencyProperty.Register("BlurAmount", typeof(double), typeof(DirectionalBlurShaderEffect), new PropertyMetadata(0.2, ShaderEffect.PixelShaderConstantCallback(1)));
     }
 }

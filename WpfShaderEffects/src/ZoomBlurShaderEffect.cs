@@ -34,9 +34,7 @@ namespace WpfShaderEffects
 
         private static object OnBlurAmountCoerceValueStatic(DependencyObject instance, object baseValue)
         {
-            double value = (double)baseValue;
-            value = BaseShaderEffect.Clamp(value, 0.0, double.MaxValue);
-            return value;
+            return BaseShaderEffect.Clamp((double)baseValue, 0.0, double.MaxValue);
         }
         public double BlurAmount
         {
